@@ -1,0 +1,40 @@
+//Stand-in para o SqlCeConnection do SQL Server Compact, que não se obtém aqui:
+//abre o arquivo do banco pelo SQLite (Microsoft.Data.Sqlite)
+using Microsoft.Data.Sqlite;
+using System.Data.Common;
+
+namespace System.Data.SqlServerCe
+{
+    public class SqlCeConnection
+    {
+        //ligação SQLite que faz o trabalho
+        internal readonly SqliteConnection Conexao;
+
+        public SqlCeConnection(string connectionString)
+        {
+            //como no SQL Server Compact, o arquivo precisa existir
+            Conexao = new SqliteConnection(StringSqlite(connectionString, SqliteOpenMode.ReadWrite));
+        }
+
+        public void Open()
+        {
+            Conexao.Open();
+        }
+
+        public void Close()
+        {
+            Conexao.Close();
+        }
+
+        //traduz a string de conexão do SQL Server Compact para a do SQLite
+        internal static string StringSqlite(string connectionString, SqliteOpenMode modo)
+        {
+            DbConnectionStringBuilder origem = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            return new SqliteConnectionStringBuilder
+            {
+                DataSource = (string)origem["Data Source"],
+                Mode = modo
+            }.ToString();
+        }
+    }
+}
