@@ -1,6 +1,7 @@
 //Stand-in para o SqlCeCommand do SQL Server Compact, que não se obtém aqui:
 //executa o comando pelo SQLite (Microsoft.Data.Sqlite)
 using Microsoft.Data.Sqlite;
+using System.Text.RegularExpressions;
 
 namespace System.Data.SqlServerCe
 {
@@ -11,7 +12,9 @@ namespace System.Data.SqlServerCe
 
         public SqlCeCommand(string commandText, SqlCeConnection connection)
         {
-            Comando = new SqliteCommand(commandText, connection.Conexao);
+            //IDENTITY do SQL Server Compact: numerada na inclusão (1, 2, 3, …) sem reaproveitar
+            Comando = new SqliteCommand(Regex.Replace(commandText, @"\bint\s+IDENTITY\s*(\(\s*1\s*,\s*1\s*\))?\s*PRIMARY\s+KEY",
+                "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase), connection.Conexao);
         }
 
         public SqliteParameterCollection Parameters

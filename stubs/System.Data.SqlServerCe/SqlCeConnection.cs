@@ -29,10 +29,17 @@ namespace System.Data.SqlServerCe
         //traduz a string de conexão do SQL Server Compact para a do SQLite
         internal static string StringSqlite(string connectionString, SqliteOpenMode modo)
         {
+            const string pastaPrograma = "|DataDirectory|";
             DbConnectionStringBuilder origem = new DbConnectionStringBuilder { ConnectionString = connectionString };
+            string arquivo = (string)origem["Data Source"];
+            //|DataDirectory| é a pasta do programa, como no SQL Server Compact
+            if (arquivo.StartsWith(pastaPrograma, StringComparison.OrdinalIgnoreCase))
+            {
+                arquivo = IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, arquivo.Substring(pastaPrograma.Length).TrimStart('\\', '/'));
+            }
             return new SqliteConnectionStringBuilder
             {
-                DataSource = (string)origem["Data Source"],
+                DataSource = arquivo,
                 Mode = modo
             }.ToString();
         }
