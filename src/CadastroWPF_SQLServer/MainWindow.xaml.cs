@@ -108,11 +108,11 @@ namespace CadastroWPF_SQLServer
             try
             {
                 //abre a ligação
-                SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
+                using SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
                 oConexao.Open();
 
                 //formatar a data 
-                string data = dtpNascimento.DisplayDate.ToShortDateString();
+                string data = dtpNascimento.SelectedDate?.ToShortDateString() ?? string.Empty;
 
                 //inclui
                 string strSql = "insert into Clientes\r\n                                  (Nome,Endereco,Nascimento,Cidade)\r\n                                  Values(@Nome,@Endereco,@Nascimento,@Cidade)";
@@ -149,11 +149,11 @@ namespace CadastroWPF_SQLServer
             try
             {
                 //abre a ligação
-                SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
+                using SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
                 oConexao.Open();
 
                 //formatar a data 
-                string data = dtpNascimento.DisplayDate.ToShortDateString();
+                string data = dtpNascimento.SelectedDate?.ToShortDateString() ?? string.Empty;
 
                 //atualiza
                 string strSql = @"Update Clientes Set 
@@ -192,7 +192,7 @@ namespace CadastroWPF_SQLServer
             try
             {
                 //abre a ligação
-                SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
+                using SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
                 oConexao.Open();
 
                 //exclui

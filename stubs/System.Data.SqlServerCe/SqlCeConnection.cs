@@ -5,7 +5,7 @@ using System.Data.Common;
 
 namespace System.Data.SqlServerCe
 {
-    public class SqlCeConnection
+    public class SqlCeConnection : IDisposable
     {
         //ligação SQLite que faz o trabalho
         internal readonly SqliteConnection Conexao;
@@ -24,6 +24,11 @@ namespace System.Data.SqlServerCe
         public void Close()
         {
             Conexao.Close();
+        }
+
+        public void Dispose()
+        {
+            Conexao.Dispose();
         }
 
         //traduz a string de conexão do SQL Server Compact para a do SQLite
