@@ -14,7 +14,7 @@ namespace CadastroWPF_SQLServer
     public partial class MainWindow : Window
     {
         //obtém a string de conexão do config
-        readonly string _strinConexao =
+        readonly string _strConexao =
         ConfigurationManager.ConnectionStrings["ClientesSDF"].ConnectionString;
 
         public MainWindow()
@@ -27,7 +27,7 @@ namespace CadastroWPF_SQLServer
             //cria uma DataSet com os registros da tabela
 
             //abre a ligação
-            SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
+            SqlCeConnection oConexao = new SqlCeConnection(_strConexao);
             oConexao.Open();
 
             //Query a ser executada
@@ -108,7 +108,7 @@ namespace CadastroWPF_SQLServer
             try
             {
                 //abre a ligação
-                using SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
+                using SqlCeConnection oConexao = new SqlCeConnection(_strConexao);
                 oConexao.Open();
 
                 //formatar a data 
@@ -149,7 +149,7 @@ namespace CadastroWPF_SQLServer
             try
             {
                 //abre a ligação
-                using SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
+                using SqlCeConnection oConexao = new SqlCeConnection(_strConexao);
                 oConexao.Open();
 
                 //formatar a data 
@@ -192,7 +192,7 @@ namespace CadastroWPF_SQLServer
             try
             {
                 //abre a ligação
-                using SqlCeConnection oConexao = new SqlCeConnection(_strinConexao);
+                using SqlCeConnection oConexao = new SqlCeConnection(_strConexao);
                 oConexao.Open();
 
                 //exclui
