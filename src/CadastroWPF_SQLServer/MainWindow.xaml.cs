@@ -115,7 +115,9 @@ namespace CadastroWPF_SQLServer
                 string data = dtpNascimento.SelectedDate?.ToShortDateString() ?? string.Empty;
 
                 //inclui
-                string strSql = "insert into Clientes\r\n                                  (Nome,Endereco,Nascimento,Cidade)\r\n                                  Values(@Nome,@Endereco,@Nascimento,@Cidade)";
+                string strSql = @"insert into Clientes
+                                  (Nome,Endereco,Nascimento,Cidade)
+                                  Values(@Nome,@Endereco,@Nascimento,@Cidade)";
 
                 //comando para o sql
                 SqlCeCommand iCmd = new SqlCeCommand(strSql, oConexao);
