@@ -123,7 +123,7 @@ namespace CadastroWPF_SQLServer
                 SqlCeCommand iCmd = new SqlCeCommand(strSql, oConexao);
                 iCmd.Parameters.AddWithValue("@Nome", txtNome.Text);
                 iCmd.Parameters.AddWithValue("@Endereco", txtEndereco.Text);
-                iCmd.Parameters.AddWithValue("@Nascimento", data.ToString());
+                iCmd.Parameters.AddWithValue("@Nascimento", data);
                 iCmd.Parameters.AddWithValue("@Cidade", cboCidade.Text);
 
                 //executa o comando SQL
@@ -166,7 +166,7 @@ namespace CadastroWPF_SQLServer
                 SqlCeCommand iCmd = new SqlCeCommand(strSql, oConexao);
                 iCmd.Parameters.AddWithValue("@Nome", txtNome.Text);
                 iCmd.Parameters.AddWithValue("@Endereco", txtEndereco.Text);
-                iCmd.Parameters.AddWithValue("@Nascimento", data.ToString());
+                iCmd.Parameters.AddWithValue("@Nascimento", data);
                 iCmd.Parameters.AddWithValue("@Cidade", cboCidade.Text);
 
                 //atualiza
